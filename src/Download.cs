@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -19,6 +20,8 @@ namespace newHackGame
 
         Task DownloadFileMain(string file, string downLoc)
         {
+            string server = ConfigurationManager.AppSettings["UpdateServer"];
+            if (!string.IsNullOrEmpty(server)) { file = server.TrimEnd('/') + "/" + Path.GetFileName(new Uri(file).AbsolutePath); }
             using (var client = new WebClient())
             {
                 // This blocks until the transfer completes and overwrites any existing file at

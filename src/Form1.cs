@@ -3,6 +3,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Pipes;
@@ -68,11 +69,13 @@ namespace newHackGame
             {
                 MessageBox.Show("No internet connection avaliable. Try again later.");
                 Application.Exit();
+                return;
             }
             if (File.Exists("launcher.version") == false)
             {
                 MessageBox.Show("No launcher.version file present. Reinstall this file, create your own or reinstall the launcher!");
                 Application.Exit();
+                return;
             }
             DownloadFile("https://raw.githubusercontent.com/GarroTix/PatcherRes/master/lNewVersion.txt", "nlver.dat");
             while(misc.IsFileLocked("nlver.dat") == true)
@@ -88,6 +91,7 @@ namespace newHackGame
                 MessageBox.Show("Error while opening temp file. Please close any program that may access this file" +
                     " and start the launcher again!");
                 Application.Exit();
+                return;
             }
             try
             {
@@ -98,6 +102,7 @@ namespace newHackGame
                 MessageBox.Show("Error while opening launcher.version. Please close any program that may access this file" +
                     " and start the launcher again!");
                 Application.Exit();
+                return;
             }
             newLauncherVersionAvaliable = verLauncherNew;
             currentLauncherVersionAvaliable = verLauncherCur;
@@ -152,6 +157,7 @@ namespace newHackGame
                 MessageBox.Show("Error while opening temp file. Please close any program that may access this file" +
                     " and start the launcher again!");
                 Application.Exit();
+                return;
             }
             try
             {
@@ -169,6 +175,7 @@ namespace newHackGame
             else { PATCH_BUTTON.Visible = false; START_GAME_BUTTON.Visible = true; }
             CUR_VERSION_VER.Text = currentGameVersionAvaliable;
             NEW_VERSION_VER.Text = newGameVersionAvaliable;
+            LOGGED_IN_OUT.Text = "Logged out";
             ResetDESCLabels();
 
         }
@@ -188,7 +195,7 @@ namespace newHackGame
             DownloadFile("https://github.com/GarroTix/PatcherRes/raw/master/zipfilelist.txt", "zipfilelist.dat");
             DownloadFile("https://github.com/GarroTix/PatcherRes/raw/master/zipfilefolderlist.txt", "zipfilefolderlist.dat");
 
-            WaitForTimePassed(5); // Wait 5 seconds to redeem time for download
+            WaitForTimePassed(5000); // Wait 5 seconds to redeem time for download
 
             // CAL ALL_STEPS
             ALL_STEPS = File.ReadLines("foldertree.dat").Count() +
@@ -381,20 +388,17 @@ namespace newHackGame
             // DOWNLOAD A BULK OF FILES
             for(int i = 0; i < files.Count(); i++)
             {
-                for(int j = 0; j < locs.Count(); j++)
+                try
                 {
-                    try
+                    SendSWMessage("DOWN "+files[i]+" "+locs[i]);
+                    while (misc.IsFileLocked(locs[i]) == true)
                     {
-                        SendSWMessage("DOWN "+files[i]+" "+locs[j]);
-                        while (misc.IsFileLocked(locs[j]) == true)
-                        {
-                            WaitForTimePassed(500);
-                        }
+                        WaitForTimePassed(500);
                     }
-                    catch (IOException e)
-                    {
-                        throw new IOException("Pipe broken", e.HResult);
-                    }
+                }
+                catch (IOException e)
+                {
+                    throw new IOException("Pipe broken", e.HResult);
                 }
             }
         }
@@ -404,6 +408,7 @@ namespace newHackGame
             try
             {
                 sw.WriteLine(v);
+                sw.Flush();
                 PatchServer.WaitForPipeDrain();
             }
             catch (IOException e)
@@ -462,7 +467,7 @@ namespace newHackGame
         {
             DateTime time;
             if (v < 1) { return; }
-            time = DateTime.Now.AddSeconds(v);
+            time = DateTime.Now.AddMilliseconds(v);
             while (DateTime.Now < time)
             {
                 
@@ -484,12 +489,25 @@ namespace newHackGame
 
         private void LOGIN_BUTTON_Click(object sender, EventArgs e)
         {
+            Dictionary<string, string> param = new Dictionary<string, string>();
+            param.Add("username", Username_TextBox.Text);
+            param.Add("password", Password_TextBox.Text);
+            JObject answer = (JObject)JSONParser(MakeHttpRequest(ConfigurationManager.AppSettings["LoginServer"], "POST", param));
+            if ((bool?)answer["success"] == true) { LOGGED_IN_OUT.Text = "Logged in"; }
+            else { LOGGED_IN_OUT.Text = "Logged out"; }
         }
 
         private string MakeHttpRequest(string url, string method, Dictionary<string, string> param)
         {
             HttpWebRequest webrReq = (HttpWebRequest)WebRequest.Create(url);
-            webrReq.UserAgent = "NHGameLauncher v1\r\nLoginL";
+            webrReq.UserAgent = "NHGameLauncher v1 LoginL";
+            webrReq.Method = method;
+            webrReq.ContentType = "application/x-www-form-urlencoded";
+            byte[] body = Encoding.ASCII.GetBytes(string.Join("&", param.Select(p => Uri.EscapeDataString(p.Key) + "=" + Uri.EscapeDataString(p.Value))));
+            using (Stream streamReq = webrReq.GetRequestStream())
+            {
+                streamReq.Write(body, 0, body.Length);
+            }
             Stream streamResp = ((HttpWebResponse)webrReq.GetResponse()).GetResponseStream();
             StreamReader readerStream = new StreamReader(streamResp);
             StringBuilder bsBuilder = new StringBuilder();
@@ -509,6 +527,7 @@ namespace newHackGame
                     bsBuilder.Append(chunk);
                 }
             } while (count > 0);
+            streamResp.Close();
 
             return bsBuilder.ToString();
         }
