@@ -11,6 +11,7 @@ dotnet build src -v q -nologo
 dotnet build stubs/UpdateServer -v q -nologo
 mono $SERVER/UpdateServer.exe 8765 &
 trap "kill $!" EXIT
+sleep 1
 if [ ! -d "$RUN" ]; then
   mkdir -p "$RUN"
   cp $SERVER/files/lNewVersion.txt "$RUN/launcher.version"

@@ -29,6 +29,11 @@ namespace newHackGame.Tests
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             new Thread(() => UpdateServer.Program.Main(new[] { port.ToString() })) { IsBackground = true }.Start();
+            while (true)
+            {
+                try { new TcpClient("127.0.0.1", port).Close(); break; }
+                catch (SocketException) { Thread.Sleep(50); }
+            }
             File.WriteAllText(Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile), "launcher.local.config"),
                 "<appSettings><add key=\"UpdateServer\" value=\"http://127.0.0.1:" + port + "/\" />" +
                 "<add key=\"LoginServer\" value=\"http://127.0.0.1:" + port + "/login\" /></appSettings>");
@@ -59,7 +64,6 @@ namespace newHackGame.Tests
         // Shows Form1 (so Form1_Load runs) on a UI thread of its own, lets the downloads that Load starts finish, then runs the check.
         static void WithForm(Action<Form1> check)
         {
-            Assert.True(Port > 0);
             ExceptionDispatchInfo error = null;
             Thread ui = new Thread(() =>
             {
