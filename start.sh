@@ -4,8 +4,8 @@
 # libwininet.so and a launcher.local.config that points the launcher at the stand-in, then mono
 # newHackGame.exe there. launcher.version is written only when the run folder is created.
 set -e
+RUN=$(realpath -m "${1:-$(dirname "$0")/run}")
 cd "$(dirname "$0")"
-RUN=$(realpath -m "${1:-run}")
 SERVER=stubs/UpdateServer/bin/Debug/net48
 dotnet build src -v q -nologo
 dotnet build stubs/UpdateServer -v q -nologo
