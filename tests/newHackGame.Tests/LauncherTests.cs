@@ -19,10 +19,9 @@ namespace newHackGame.Tests
     {
         static readonly string Served = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "files");
         static readonly string GameVersion = File.ReadAllText(Path.Combine(Served, "pNewVersion.txt"));
-        static readonly int Port = StartServer();
 
         // The update-server stand-in in this process, and the launcher's settings pointed at it as the start command does.
-        static int StartServer()
+        static LauncherTests()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -38,7 +37,6 @@ namespace newHackGame.Tests
                 "<appSettings><add key=\"UpdateServer\" value=\"http://127.0.0.1:" + port + "/\" />" +
                 "<add key=\"LoginServer\" value=\"http://127.0.0.1:" + port + "/login\" /></appSettings>");
             ConfigurationManager.RefreshSection("appSettings");
-            return port;
         }
 
         // Under Mono a file's share check is not atomic with its creation, so Form1_Load's unpaced lock probe can make
