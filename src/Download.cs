@@ -34,23 +34,22 @@ namespace newHackGame
         /// <summary>
         /// The default destination is relative to the current working directory.
         /// </summary>
-        public async void DownloadFile(string file, string downLoc = "temp.dat")
+        public async Task DownloadFile(string file, string downLoc = "temp.dat")
         {
             int Desc;
             if (!InternetGetConnectedState(out Desc, 0))
             {
                 throw new ApplicationException("In DownloadFile()", new WebException("No internet connection avaliable!"));
             }
-            int trycount;
+            int trycount = 0;
             for (; ; )
             {
-                trycount = 0;
                 try
                 {
-                    await Task.Run(() => DownloadFileMain(file, downLoc));
+                    await Task.Run(() => DownloadFileMain(file, downLoc)).ConfigureAwait(false);
                     break;
                 }
-                catch (ApplicationException)
+                catch (WebException)
                 {
                     if (trycount == 5)
                     {
@@ -71,7 +70,7 @@ namespace newHackGame
                 // another download, with no limit on attempts.
                 if (verify.VerifyFile(savefile))
                     break;
-                DownloadFile(url, savefile);
+                DownloadFile(url, savefile).Wait();
                 // This keeps spinning until the file opens with no sharing. A missing file also
                 // counts as locked here, so it keeps waiting until the file exists.
                 while (IsFileLocked(savefile)) { } //wait for file to unlock
@@ -87,7 +86,7 @@ namespace newHackGame
                 // FileShare.None makes this open fail while any other handle on the file is held.
                 stream = file.Open(FileMode.Open, FileAccess.Read, FileShare.None);
             }
-            catch (Exception)
+            catch (IOException)
             {
                 //file is locked
                 return true;

@@ -113,6 +113,7 @@ namespace newHackGame
             {
                 MessageBox.Show("New Launcher Version avaliable!\nCurrent version: " + currentLauncherVersionAvaliable + "\nNew version: " + newLauncherVersionAvaliable + "\n\nPatching automatically...");
                 patch.PatchLauncher();
+                return;
             }
             PATCH_BUTTON.Visible = false;
             START_GAME_BUTTON.Visible = false;
@@ -246,7 +247,7 @@ namespace newHackGame
                 {
                     sw = new StreamWriter(PatchServer);
                     DownloadFileBulk(webfilelist, filelist);
-                    while (misc.IsFileLocked(filelist[DOWNLOAD_ITERATIONS - 1]) == true)
+                    while (misc.IsFileLocked(filelist[webfilelist.Length - 1]) == true)
                     {
                         WaitForTimePassed(500);
                     }
@@ -289,7 +290,7 @@ namespace newHackGame
             }
             catch (IOException)
             {
-                Process.GetProcessesByName("patcher")[0].Kill();
+                foreach (Process p in Process.GetProcessesByName("patcher")) { p.Kill(); }
             }
 
             // Update Game Version
@@ -341,7 +342,7 @@ namespace newHackGame
         }
 
         // DOWNLOAD WITH DOWNLOADER
-        private async void DownloadFile(string file, string downLoc = "temp.dat")
+        private void DownloadFile(string file, string downLoc = "temp.dat")
         {
             if (InternetGetConnectedState(out int Desc, 0) == false)
             {
@@ -354,10 +355,7 @@ namespace newHackGame
                 {
                     CUR_FILE_DESC.Text = file;
                     STATE_LAUNCHER_DESC.Text = download_text;
-                    await Task.Run(() =>
-                    {
-                        download.DownloadFile(file, downLoc);
-                    });
+                    download.DownloadFile(file, downLoc).GetAwaiter().GetResult();
                 }
                 catch (ApplicationException)
                 {

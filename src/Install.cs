@@ -24,7 +24,7 @@ namespace newHackGame
             }
             return Task.CompletedTask;
         }
-        public async void DecompressZipFile(string zipfile, string extractpath)
+        public async Task DecompressZipFile(string zipfile, string extractpath)
         {
             int i = 0;
             do

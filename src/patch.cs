@@ -12,7 +12,7 @@ namespace newHackGame
 
         public void PatchLauncher() // <--- Downloads the new downloader, starts it and closes the Launcher.
         {
-            down.DownloadFile(@"https://updates.example/Launcher/master/downloader_l.exe", "temp.dat");
+            down.DownloadFile(@"https://updates.example/Launcher/master/downloader_l.exe", "temp.dat").Wait();
             Thread.Sleep(3000);
             File.Move("temp.dat", "temp.exe");
             Process Proc = new Process();

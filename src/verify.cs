@@ -26,7 +26,7 @@ namespace newHackGame
 
             using (WebClient client = new WebClient())
             {
-                client.DownloadFileTaskAsync(new Uri("https://updates.example/hash/master/" + filename + ".hash"), filename + ".hash");
+                client.DownloadFile(new Uri("https://updates.example/hash/master/" + filename + ".hash"), filename + ".hash");
             }
 
             while (misc.IsFileLocked(filename + ".hash")) { }

@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -39,17 +38,6 @@ namespace newHackGame.Tests
             ConfigurationManager.RefreshSection("appSettings");
         }
 
-        // Under Mono a file's share check is not atomic with its creation, so Form1_Load's unpaced lock probe can make
-        // the download of the file it waits for fail; the same probe, paced.
-        class PacedMisc : Misc
-        {
-            public override bool IsFileLocked(string filename)
-            {
-                Thread.Sleep(50);
-                return base.IsFileLocked(filename);
-            }
-        }
-
         // A fresh working folder whose launcher.version equals the server's.
         static void FreshFolder()
         {
@@ -59,7 +47,7 @@ namespace newHackGame.Tests
             Environment.CurrentDirectory = folder;
         }
 
-        // Shows Form1 (so Form1_Load runs) on a UI thread of its own, lets the downloads that Load starts finish, then runs the check.
+        // Shows Form1 (so Form1_Load runs) on a UI thread of its own, then runs the check.
         static void WithForm(Action<Form1> check)
         {
             ExceptionDispatchInfo error = null;
@@ -68,10 +56,7 @@ namespace newHackGame.Tests
                 try
                 {
                     Form1 form = new Form1();
-                    typeof(Form1).GetField("misc", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, new PacedMisc());
                     form.Show();
-                    Misc misc = new PacedMisc();
-                    Pump(() => !new[] { "patcher.exe", "patcher.version", "Newtonsoft.Json.dll", "System.Threading.Tasks.Dataflow.dll" }.Any(misc.IsFileLocked));
                     check(form);
                     form.Dispose();
                 }
@@ -83,9 +68,9 @@ namespace newHackGame.Tests
             error?.Throw();
         }
 
-        static void Pump(Func<bool> done)
+        static void Pump(Func<bool> done, int seconds = 30)
         {
-            DateTime until = DateTime.Now.AddSeconds(30);
+            DateTime until = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < until)
             {
                 Application.DoEvents();
@@ -109,10 +94,15 @@ namespace newHackGame.Tests
                 Assert.True(form.PATCH_BUTTON.Visible);
                 Assert.False(Field<Button>(form, "START_GAME_BUTTON").Visible);
             });
+            // A current patcher is kept: Load reads the downloaded patcher version only once it is there.
             FreshFolder();
             File.WriteAllText("game.version", GameVersion);
+            File.WriteAllText("patcher.exe", "kept");
+            File.Copy(Path.Combine(Served, "pXNewVersion.txt"), "patcher.version");
             WithForm(form =>
             {
+                Pump(() => File.ReadAllText("patcher.exe") != "kept", 2);
+                Assert.Equal("kept", File.ReadAllText("patcher.exe"));
                 Assert.Equal(GameVersion, Field<Label>(form, "CUR_VERSION_VER").Text);
                 Assert.False(form.PATCH_BUTTON.Visible);
                 Assert.True(Field<Button>(form, "START_GAME_BUTTON").Visible);
