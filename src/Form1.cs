@@ -239,7 +239,7 @@ namespace newHackGame
             string[] zipfilefolderlist = File.ReadAllLines("zipfilefolderlist.dat");
 
             DOWNLOAD_ITERATIONS = File.ReadLines("zipfilelist.dat").Count();
-            int FileWaitIniter = 0;
+            int PatcherRestarts = 0;
             while (true)
             {
                 sw = null;
@@ -267,15 +267,15 @@ namespace newHackGame
                 catch (IOException)
                 {
                     PatchClientInit();
-                    if (FileWaitIniter != 5)
+                    if (PatcherRestarts != 5)
                     {
-                        FileWaitIniter++;
+                        PatcherRestarts++;
                         continue;
                     }
                 }
                 break;
             }
-            if (FileWaitIniter == 5)
+            if (PatcherRestarts == 5)
             {
                 throw new ApplicationException("Child Patcher process died 5 times... there IS a bug in there!");
             }
@@ -401,11 +401,11 @@ namespace newHackGame
             }
         }
 
-        private void SendSWMessage(string v)
+        private void SendSWMessage(string message)
         {
             try
             {
-                sw.WriteLine(v);
+                sw.WriteLine(message);
                 sw.Flush();
                 PatchServer.WaitForPipeDrain();
             }
@@ -461,11 +461,11 @@ namespace newHackGame
             CUR_STEPS++;
             UpdatePercentage(100, ALL_STEPS, CUR_STEPS);
         }
-        private void WaitForTimePassed(int v)
+        private void WaitForTimePassed(int milliseconds)
         {
             DateTime time;
-            if (v < 1) { return; }
-            time = DateTime.Now.AddMilliseconds(v);
+            if (milliseconds < 1) { return; }
+            time = DateTime.Now.AddMilliseconds(milliseconds);
             while (DateTime.Now < time)
             {
                 
@@ -511,17 +511,17 @@ namespace newHackGame
             StringBuilder bsBuilder = new StringBuilder();
 
             string chunk = null;
-            byte[] chars_read = new byte[4096];
+            byte[] buffer = new byte[4096];
             int count = 0;
 
             do
             {
-                count = streamResp.Read(chars_read, 0, chars_read.Length);
+                count = streamResp.Read(buffer, 0, buffer.Length);
 
                 if (count != 0)
                 {
                     // Skip over malformed chararacters by replacing these bytes with '?' characters
-                    chunk = Encoding.ASCII.GetString(chars_read, 0, count);
+                    chunk = Encoding.ASCII.GetString(buffer, 0, count);
                     bsBuilder.Append(chunk);
                 }
             } while (count > 0);
@@ -530,9 +530,9 @@ namespace newHackGame
             return bsBuilder.ToString();
         }
 
-        private object JSONParser(string jin)
+        private object JSONParser(string json)
         {
-            return JObject.Parse(jin);
+            return JObject.Parse(json);
         }
     }
 }
