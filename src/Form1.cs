@@ -506,11 +506,9 @@ namespace newHackGame
             {
                 streamReq.Write(body, 0, body.Length);
             }
-            Stream streamResp = ((HttpWebResponse)webrReq.GetResponse()).GetResponseStream();
-            StreamReader readerStream = new StreamReader(streamResp);
+            Stream streamResp = webrReq.GetResponse().GetResponseStream();
             StringBuilder bsBuilder = new StringBuilder();
 
-            string chunk = null;
             byte[] buffer = new byte[4096];
             int count = 0;
 
@@ -521,8 +519,7 @@ namespace newHackGame
                 if (count != 0)
                 {
                     // Skip over malformed chararacters by replacing these bytes with '?' characters
-                    chunk = Encoding.ASCII.GetString(buffer, 0, count);
-                    bsBuilder.Append(chunk);
+                    bsBuilder.Append(Encoding.ASCII.GetString(buffer, 0, count));
                 }
             } while (count > 0);
             streamResp.Close();

@@ -14,8 +14,7 @@ namespace newHackGame
             string FHash;
             try
             {
-                byte[] b = File.ReadAllBytes(filename);
-                FHash = BitConverter.ToString(MD5.Create().ComputeHash(b));
+                FHash = BitConverter.ToString(MD5.Create().ComputeHash(File.ReadAllBytes(filename)));
                 FHash = FHash.Replace("-", "").Trim('\0').ToUpper().Substring(0, 31);
             }
             catch (FileNotFoundException)
